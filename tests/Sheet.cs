@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 namespace D20Editor.Tests
@@ -89,14 +90,28 @@ namespace D20Editor.Tests
             return Run(list + "_" + handler);
         }
 
+        [DllImport("libX11.so.6")]
+        static extern IntPtr XOpenDisplay(string name);
+        [DllImport("libX11.so.6")]
+        static extern IntPtr XInternAtom(IntPtr display, string name, bool onlyIfExists);
+        [DllImport("libX11.so.6")]
+        static extern IntPtr XDefaultRootWindow(IntPtr display);
+        [DllImport("libX11.so.6")]
+        static extern int XChangeProperty(IntPtr display, IntPtr window, IntPtr property, IntPtr type, int format, int mode, ref IntPtr data, int elements);
+        [DllImport("libX11.so.6")]
+        static extern int XCloseDisplay(IntPtr display);
+
         /// <summary>
         /// Without a window manager Xvfb activates no window, so Form.ActiveForm stays null; this
-        /// marks the form as Mono's active window, as a click on it would.
+        /// names the form as the active window on the root window, as a window manager would.
         /// </summary>
         public void MakeActive()
         {
-            Type x11 = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUIX11");
-            x11.GetField("ActiveWindow", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, Form.Handle);
+            IntPtr display = XOpenDisplay(null);
+            IntPtr window = Form.Handle;
+            // 33 is the X atom WINDOW, 32 the item size in bits and 0 replaces the old value.
+            XChangeProperty(display, XDefaultRootWindow(display), XInternAtom(display, "_NET_ACTIVE_WINDOW", false), (IntPtr)33, 32, 0, ref window, 1);
+            XCloseDisplay(display);
         }
 
         static object Field(object owner, string name)
@@ -116,7 +131,7 @@ namespace D20Editor.Tests
         {
             foreach (Form dialog in new ArrayList(Application.OpenForms))
             {
-                if (dialog == Form || !dialog.Visible)
+                if (dialog is EditorForm || !dialog.Visible)
                 {
                     continue;
                 }
