@@ -10,6 +10,9 @@ namespace D20Editor.Tests
 {
     public class EditorFormTests : IDisposable
     {
+        /// <summary>The six entry lists, in the order of the entry types in lstEditType.</summary>
+        static readonly string[] Lists = { "lstActions", "lstDamages", "lstEffects", "lstHealing", "lstCustomSkills", "lstValues" };
+
         readonly Sheet sheet = new Sheet();
 
         public void Dispose()
@@ -92,7 +95,6 @@ namespace D20Editor.Tests
         [Fact]
         public void AddStoresOneRowPerNameInEachList()
         {
-            string[] lists = { "lstActions", "lstDamages", "lstEffects", "lstHealing", "lstCustomSkills", "lstValues" };
             foreach (string formula in new[] { "1", "2" })
             {
                 sheet.Enter(0, "Name=Bite", "Formula=" + formula, "Effects=Prone");
@@ -104,7 +106,7 @@ namespace D20Editor.Tests
             }
             Assert.Equal("Bite: 2: : : Prone: : False: : : : False: False: False: : : False", sheet.Rows("lstActions").Single());
             Assert.Equal("Bite: 2: piercing: : : : False", sheet.Rows("lstDamages").Single());
-            foreach (string list in lists.Skip(2))
+            foreach (string list in Lists.Skip(2))
             {
                 Assert.StartsWith("Bite: 2: ", sheet.Rows(list).Single(r => r.StartsWith("Bite: ")));
             }
@@ -125,15 +127,14 @@ namespace D20Editor.Tests
         public void ClickingARowLoadsEveryFieldBackIntoTheEditPanel()
         {
             sheet.Fill();
-            string[] lists = { "lstActions", "lstDamages", "lstEffects", "lstHealing", "lstCustomSkills", "lstValues" };
             for (int type = 0; type < 6; type++)
             {
-                string row = sheet.Rows(lists[type]).First(r => !r.StartsWith("BATTLECRY"));
-                sheet.Pick(lists[type], row, "Click");
+                string row = sheet.Rows(Lists[type]).First(r => !r.StartsWith("BATTLECRY"));
+                sheet.Pick(Lists[type], row, "Click");
                 Assert.Equal(type, sheet.List("lstEditType").SelectedIndex);
-                sheet.List(lists[type]).Items.Clear();
+                sheet.List(Lists[type]).Items.Clear();
                 Assert.Empty(sheet.Run("btnAdd_Click"));
-                Assert.Equal(new[] { row }, sheet.Rows(lists[type]));
+                Assert.Equal(new[] { row }, sheet.Rows(Lists[type]));
             }
         }
 
@@ -147,7 +148,7 @@ namespace D20Editor.Tests
             Assert.StartsWith("Values 'LV' and 'PB' cannot be removed.", sheet.Pick("lstValues", "LV: 5: : : False", "DoubleClick").Single());
             Assert.Contains("LV: 5: : : False", sheet.Rows("lstValues"));
             sheet.Confirm = "Yes";
-            foreach (string list in new[] { "lstActions", "lstDamages", "lstEffects", "lstHealing", "lstCustomSkills", "lstValues" })
+            foreach (string list in Lists)
             {
                 string row = sheet.Rows(list).Last();
                 sheet.Pick(list, row, "DoubleClick");
