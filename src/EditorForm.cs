@@ -2056,10 +2056,9 @@ namespace D20Editor
                 // Only OK returns a path; every other result falls through to null.
                 if (ofd.ShowDialog() == DialogResult.OK)
                 {
-                    // Records the path and shows it in the title of the form that is active at
-                    // that moment.
+                    // Records the path and shows it in the title of this form.
                     source = ofd.FileName;
-                    Form.ActiveForm.Text = "D20 Editor - " + source;
+                    Text = "D20 Editor - " + source;
                     return ofd.FileName;
                 }
             }

@@ -34,7 +34,6 @@ namespace D20Editor.Tests
                 original.Folder = Sheet.NewFolder();
                 original.Run("btnExport_Click");
                 copy.File = Path.Combine(original.Folder, "org.zenratec.plugins.d20.character.Tester.json");
-                copy.MakeActive();
                 Assert.Empty(copy.Run("btnImport_Click"));
                 Assert.True(copy.Box("chkPC").Checked);
                 Assert.False(copy.Box("chkMagicResistance").Checked);
@@ -53,7 +52,6 @@ namespace D20Editor.Tests
         {
             using (Sheet sheet = new Sheet())
             {
-                sheet.MakeActive();
                 string[] rows = sheet.Rows("lstValues");
                 string broken = Path.Combine(Sheet.NewFolder(), "broken.json");
                 File.WriteAllText(broken, "{ \"name\": ");

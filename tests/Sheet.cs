@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 namespace D20Editor.Tests
@@ -88,30 +87,6 @@ namespace D20Editor.Tests
         {
             List(list).SelectedIndex = List(list).Items.IndexOf(row);
             return Run(list + "_" + handler);
-        }
-
-        [DllImport("libX11.so.6")]
-        static extern IntPtr XOpenDisplay(string name);
-        [DllImport("libX11.so.6")]
-        static extern IntPtr XInternAtom(IntPtr display, string name, bool onlyIfExists);
-        [DllImport("libX11.so.6")]
-        static extern IntPtr XDefaultRootWindow(IntPtr display);
-        [DllImport("libX11.so.6")]
-        static extern int XChangeProperty(IntPtr display, IntPtr window, IntPtr property, IntPtr type, int format, int mode, ref IntPtr data, int elements);
-        [DllImport("libX11.so.6")]
-        static extern int XCloseDisplay(IntPtr display);
-
-        /// <summary>
-        /// Without a window manager Xvfb activates no window, so Form.ActiveForm stays null; this
-        /// names the form as the active window on the root window, as a window manager would.
-        /// </summary>
-        public void MakeActive()
-        {
-            IntPtr display = XOpenDisplay(null);
-            IntPtr window = Form.Handle;
-            // 33 is the X atom WINDOW, 32 the item size in bits and 0 replaces the old value.
-            XChangeProperty(display, XDefaultRootWindow(display), XInternAtom(display, "_NET_ACTIVE_WINDOW", false), (IntPtr)33, 32, 0, ref window, 1);
-            XCloseDisplay(display);
         }
 
         static object Field(object owner, string name)
