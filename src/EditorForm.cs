@@ -323,7 +323,7 @@ namespace D20Editor
             // empty menu and display name.
             lstValues.Items.Add("LV: " + txtLevel.Text + ": : : " + false.ToString());
             RemoveFromList(lstValues, "PB");
-            // Substring(5) drops "PB: ", so the stored formula is "+3" or "+?". Export skips this
+            // Substring(5) drops "PB: +", so the stored formula is "3" or "?". Export skips this
             // row and writes PB from lblPB instead.
             lstValues.Items.Add("PB: " + lblPB.Text.Substring(5) + ": : : " + false.ToString());
         }
@@ -580,6 +580,11 @@ namespace D20Editor
         /// </summary>
         private void lstActions_DoubleClick(object sender, EventArgs e)
         {
+            // A double-click on empty list space with no row selected has nothing to delete.
+            if (lstActions.SelectedIndex == -1)
+            {
+                return;
+            }
             string s = lstActions.Items[lstActions.SelectedIndex].ToString();
             if (ConfirmAction("Delete '" + s.Substring(0, s.IndexOf(": ")) + "'?"))
             {
@@ -620,6 +625,11 @@ namespace D20Editor
         /// </summary>
         private void lstDamages_DoubleClick(object sender, EventArgs e)
         {
+            // A double-click on empty list space with no row selected has nothing to delete.
+            if (lstDamages.SelectedIndex == -1)
+            {
+                return;
+            }
             string s = lstDamages.Items[lstDamages.SelectedIndex].ToString();
             if (ConfirmAction("Delete '" + s.Substring(0, s.IndexOf(": ")) + "'?"))
             {
@@ -659,6 +669,11 @@ namespace D20Editor
         /// </summary>
         private void lstEffects_DoubleClick(object sender, EventArgs e)
         {
+            // A double-click on empty list space with no row selected has nothing to delete.
+            if (lstEffects.SelectedIndex == -1)
+            {
+                return;
+            }
             string s = lstEffects.Items[lstEffects.SelectedIndex].ToString();
             if (ConfirmAction("Delete '" + s.Substring(0, s.IndexOf(": ")) + "'?"))
             {
@@ -699,6 +714,11 @@ namespace D20Editor
         /// </summary>
         private void lstHealing_DoubleClick(object sender, EventArgs e)
         {
+            // A double-click on empty list space with no row selected has nothing to delete.
+            if (lstHealing.SelectedIndex == -1)
+            {
+                return;
+            }
             string s = lstHealing.Items[lstHealing.SelectedIndex].ToString();
             if (ConfirmAction("Delete '" + s.Substring(0, s.IndexOf(": ")) + "'?"))
             {
@@ -742,6 +762,11 @@ namespace D20Editor
         /// </summary>
         private void lstCustomSkills_DoubleClick(object sender, EventArgs e)
         {
+            // A double-click on empty list space with no row selected has nothing to delete.
+            if (lstCustomSkills.SelectedIndex == -1)
+            {
+                return;
+            }
             string s = lstCustomSkills.Items[lstCustomSkills.SelectedIndex].ToString();
             if (ConfirmAction("Delete '" + s.Substring(0, s.IndexOf(": ")) + "'?"))
             {
@@ -782,6 +807,11 @@ namespace D20Editor
         /// </summary>
         private void lstValues_DoubleClick(object sender, EventArgs e)
         {
+            // A double-click on empty list space with no row selected has nothing to delete.
+            if (lstValues.SelectedIndex == -1)
+            {
+                return;
+            }
             string s = lstValues.Items[lstValues.SelectedIndex].ToString();
             // LV and PB are rebuilt by txtLevel_TextChanged, so deleting them here would only last
             // until the level text changes.
@@ -886,7 +916,7 @@ namespace D20Editor
                     if (!lstDamages.Items.Cast<string>().Any(dmg => dmg.StartsWith(check + ": ")) && check.Trim() != "")
                     {
                         faults += 1;
-                        MessageBox.Show("Action '" + parts[0] + "' contains Damage entry '" + parts[3] + "'.\r\n\r\nProblem: Entry '" + parts[3] + "' does not exist.\r\n\r\nTip: Check the spelling, casing, look for extra spaces.");
+                        MessageBox.Show("Action '" + parts[0] + "' contains Damage entry '" + check + "'.\r\n\r\nProblem: Entry '" + check + "' does not exist.\r\n\r\nTip: Check the spelling, casing, look for extra spaces.");
                     }
                 }
                 string[] effs = parts[4].Replace("[", "").Replace("]", "").Replace("'", "").Split(',');
@@ -895,7 +925,7 @@ namespace D20Editor
                     if (!lstEffects.Items.Cast<string>().Any(dmg => dmg.StartsWith(check + ": ")) && check.Trim() != "")
                     {
                         faults += 1;
-                        MessageBox.Show("Action '" + parts[0] + "' contains Effect entry '" + parts[4] + "'.\r\n\r\nProblem: Entry '" + parts[4] + "' does not exist.\r\n\r\nTip: Check the spelling, casing, look for extra spaces.");
+                        MessageBox.Show("Action '" + parts[0] + "' contains Effect entry '" + check + "'.\r\n\r\nProblem: Entry '" + check + "' does not exist.\r\n\r\nTip: Check the spelling, casing, look for extra spaces.");
                     }
                 }
                 // Every [Name] in the formula must be a value row or a built-in name. Example:
@@ -965,6 +995,14 @@ namespace D20Editor
                         MessageBox.Show("Skill '" + parts[0] + "' contains Opposed entry '" + parts[2] + "'.\r\n\r\nProblem: Entry '" + parts[2] + "' does not exist.\r\n\r\nTip: Check the spelling, casing, look for extra spaces.");
                     }
                 }
+            }
+
+            // EX, PB and PH are written from lblPB, which holds "+?" while the level is not a
+            // number.
+            if ((chkCore.Checked || chkHalfProf.Checked) && !int.TryParse(lblPB.Text.Replace("PB: ", ""), out _))
+            {
+                faults += 1;
+                MessageBox.Show("Level '" + txtLevel.Text + "' is not a number.\r\n\r\nProblem: PB, EX and PH cannot be worked out from it.");
             }
 
             // Any fault stops the export before the file is created or overwritten.
@@ -1053,18 +1091,18 @@ namespace D20Editor
                 foreach (string val in lstValues.Items)
                 {
                     string[] parts = val.Split(new string[] { ": " }, StringSplitOptions.None);
-                    // Example: "1D20+[DEX]" becomes "1D20[ROLL]+[DEX]".
-                    tempString = parts[1].Replace("1D20", "1D20[ROLL]");
+                    // Example: "1D20+[DEX]" becomes "1D20[ROLL]+[DEX]", with the same [ROLL]
+                    // normalisation as for custom skills.
+                    tempString = parts[1].Replace("1D20[ROLL]", "1D20").Replace("1D20", "1D20[ROLL]");
                     menu = parts[2].Trim() == "" ? "/Info/" + parts[0] : parts[2];
                     string editInfo = parts[3].Trim() == "" ? "" : ", { \"key\": \"edit\", \"value\": \"" + parts[3] + "\" }";
                     // The comparison ignores case, so "true" and "True" both add the toggle key.
                     string toggle = parts[4].Trim().ToUpper() != "TRUE" ? "" : ", { \"key\": \"toggle\" }";
-                    // This is a prefix test, so any value whose name starts with LV, PB, EX or NPC
-                    // is not written here. The core block above writes those four from the form
-                    // controls.
-                    if (!parts[0].Trim().StartsWith("LV") && !parts[0].Trim().StartsWith("PB") && !parts[0].Trim().StartsWith("EX") && !parts[0].Trim().StartsWith("NPC"))
+                    // Values named LV, PB, EX or NPC are not written here. The core block above
+                    // writes those four from the form controls.
+                    if (parts[0].Trim() != "LV" && parts[0].Trim() != "PB" && parts[0].Trim() != "EX" && parts[0].Trim() != "NPC")
                     {
-                        File.AppendAllText(path + "/org.zenratec.plugins.d20." + keyWord + "." + n + ".json", "    { \"name\": \"" + parts[0] + "\", \"formula\": \"" + tempString + "\", \"extra\": [ {\"key\": \"type\", \"value\": \"value\"} " + editInfo + toggle + "], \"menu\": null },\r\n");
+                        File.AppendAllText(path + "/org.zenratec.plugins.d20." + keyWord + "." + n + ".json", "    { \"name\": \"" + parts[0] + "\", \"formula\": \"" + tempString + "\", \"extra\": [ {\"key\": \"type\", \"value\": \"value\"} " + editInfo + toggle + "], \"menu\": \"" + menu + "\" },\r\n");
                     }
                 }
                 // Ability specs have type "skill". The formula is the modifier from the label and
@@ -1421,7 +1459,11 @@ namespace D20Editor
                     string[] parts = damage.Split(new string[] { ": " }, StringSplitOptions.None);
 
                     formula = parts[1];
-                    // The WM bonus goes only into the normal formula, not into critFormula.
+                    // The DB and WM bonuses go only into the normal formula, not into critFormula.
+                    if (chkBonusDamage.Checked)
+                    {
+                        formula += "+[DB]";
+                    }
                     if (chkWM.Checked)
                     {
                         formula += "+[WM]";
@@ -1633,6 +1675,18 @@ namespace D20Editor
                     // RemoveFromList stops a second call from duplicating them.
                     txtLevel_TextChanged(null, null);
                 }
+                // NPC is written from chkPC, so a file with NPC "True" clears the PC box. The direct
+                // call brings the NPC row back into the just-cleared lstValues.
+                spec = character.specs.Where(s => s.name.ToUpper() == "NPC").FirstOrDefault();
+                if (spec != null && spec.formula == bool.TrueString)
+                {
+                    chkPC.Checked = false;
+                }
+                else
+                {
+                    chkPC.Checked = true;
+                }
+                chkPC_CheckedChanged(null, null);
 
                 //scores
                 spec = character.specs.Where(s => s.name.ToUpper() == "STR").FirstOrDefault();
@@ -1904,6 +1958,16 @@ namespace D20Editor
                 else
                 {
                     chkGrapple.Checked = false;
+                }
+                // Only Magic Resistance writes the "(Regular)" save rolls.
+                spec = character.specs.Where(s => s.name.ToUpper() == "STR SAVE ROLL (REGULAR)").FirstOrDefault();
+                if (spec != null)
+                {
+                    chkMagicResistance.Checked = true;
+                }
+                else
+                {
+                    chkMagicResistance.Checked = false;
                 }
                 // The first falling entry stands for all ten.
                 spec = character.specs.Where(s => s.name.ToUpper() == "FALL 10'").FirstOrDefault();

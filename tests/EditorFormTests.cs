@@ -141,6 +141,11 @@ namespace D20Editor.Tests
         [Fact]
         public void DoubleClickDeletesOnlyAfterYesAndKeepsLevelRows()
         {
+            foreach (string list in Lists)
+            {
+                sheet.List(list).SelectedIndex = -1;
+                Assert.Empty(sheet.Run(list + "_DoubleClick"));
+            }
             sheet.Fill();
             sheet.Confirm = "No";
             Assert.Equal(new[] { "Delete 'Immunities'?" }, sheet.Pick("lstValues", "Immunities: : : : False", "DoubleClick"));
@@ -160,6 +165,7 @@ namespace D20Editor.Tests
         public void ExportCharacterWritesTheSheetAsSpecs()
         {
             sheet.Fill();
+            sheet.Enter(5, "Name=EX Roll", "Formula=1D20[ROLL]+[DEX]");
             sheet.Folder = Sheet.NewFolder();
             Assert.Equal("Export Character To File 'org.zenratec.plugins.d20.character.Tester.json'", sheet.Run("btnExport_Click").Single());
             JObject file = JObject.Parse(File.ReadAllText(Path.Combine(sheet.Folder, "org.zenratec.plugins.d20.character.Tester.json")));
@@ -175,11 +181,13 @@ namespace D20Editor.Tests
             Assert.Equal("1D20[ROLL]+[STR]+[PH]+[GUIDE]+[SB]", (string)Spec(file, "Grapple")["formula"]);
             Assert.Equal("1D20[ROLL]+[STR]+[PB]+[Sword Bonus]+[BLESS]+[AB]-[WM_ATK]", (string)Spec(file, "Sword")["formula"]);
             Assert.Equal("8+[PB]+[INT]+[DCB]", (string)Spec(file, "Fire Bolt")["formula"]);
-            Assert.Equal("1D8+[STR]+[WM]", (string)Spec(file, "Slash")["formula"]);
+            Assert.Equal("1D8+[STR]+[DB]+[WM]", (string)Spec(file, "Slash")["formula"]);
             Assert.Equal("1D8+[WIS]+[HB]", (string)Spec(file, "Cure")["formula"]);
             Assert.Equal("1D20[ROLL]+[WIS]+[PB]+[GUIDE]+[SB]", (string)Spec(file, "Tracking")["formula"]);
             Assert.Equal("/Effects/Prone", (string)Spec(file, "Prone")["menu"]);
             Assert.Equal("2", (string)Spec(file, "Sword Bonus")["formula"]);
+            Assert.Equal("1D20[ROLL]+[DEX]", (string)Spec(file, "EX Roll")["formula"]);
+            Assert.Equal("/Info/Immunities", (string)Spec(file, "Immunities")["menu"]);
             Assert.NotNull(Spec(file, "EVASION_ZERO"));
             Assert.NotNull(Spec(file, "Fall 100'"));
             Assert.DoesNotContain(file["specs"], s => (string)s["name"] == "Reaction");
@@ -190,7 +198,8 @@ namespace D20Editor.Tests
         {
             sheet.Text("txtName").Text = "Tester";
             sheet.Text("txtLevel").Text = "3";
-            sheet.Enter(0, "Name=Bite", "Formula=1D20+[Missing]", "Opposed=AC", "Damages=Claw");
+            sheet.Enter(1, "Name=Slash", "Formula=1D8", "DamageType=slashing");
+            sheet.Enter(0, "Name=Bite", "Formula=1D20+[Missing]", "Opposed=AC", "Damages=Slash,Claw");
             sheet.Folder = Sheet.NewFolder();
             var messages = sheet.Run("btnExport_Click");
             Assert.Equal(3, messages.Count);
@@ -200,6 +209,13 @@ namespace D20Editor.Tests
             Assert.Empty(Directory.GetFiles(sheet.Folder));
 
             sheet.List("lstActions").Items.Clear();
+            sheet.Text("txtLevel").Text = "three";
+            messages = sheet.Run("btnExport_Click");
+            Assert.StartsWith("Level 'three' is not a number.", messages[0]);
+            Assert.Equal("1 Faults Found. Aborting Export.", messages[1]);
+            Assert.Empty(Directory.GetFiles(sheet.Folder));
+
+            sheet.Text("txtLevel").Text = "3";
             sheet.Folder = null;
             Assert.Empty(sheet.Run("btnExport_Click"));
             string exeFolder = Path.GetDirectoryName(typeof(EditorForm).Assembly.Location);

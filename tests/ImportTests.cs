@@ -30,16 +30,14 @@ namespace D20Editor.Tests
             using (Sheet original = new Sheet())
             using (Sheet copy = new Sheet())
             {
+                original.List("lstValues").Items.Clear();
                 original.Fill();
                 original.Folder = Sheet.NewFolder();
                 original.Run("btnExport_Click");
                 copy.File = Path.Combine(original.Folder, "org.zenratec.plugins.d20.character.Tester.json");
                 Assert.Empty(copy.Run("btnImport_Click"));
-                Assert.True(copy.Box("chkPC").Checked);
-                Assert.False(copy.Box("chkMagicResistance").Checked);
-
-                copy.Box("chkPC").Checked = false;
-                copy.Box("chkMagicResistance").Checked = true;
+                Assert.Equal(State(original), State(copy));
+                copy.Run("btnImport_Click");
                 Assert.Equal(State(original), State(copy));
                 copy.Folder = Sheet.NewFolder();
                 copy.Run("btnExport_Click");

@@ -153,7 +153,7 @@ namespace D20Editor.Tests
             Box("chkReaction").Checked = false;
             Box("chkMagicResistance").Checked = true;
             Box("chkPC").Checked = false;
-            Enter(5, "Name=Sword Bonus", "Formula=2", "DisplayName=Sword", "IsToggle=True");
+            Enter(5, "Name=Sword Bonus", "Formula=2", "Location=/Info/Sword", "DisplayName=Sword", "IsToggle=True");
             Enter(1, "Name=Slash", "Formula=1D8+[STR]", "DamageType=slashing", "CritFormula=2D8+[STR]", "Location=/Weapons/Slash");
             Enter(1, "Name=Fire", "Formula=1D6", "DamageType=fire", "CritFormula=2D6", "Location=/Weapons/Fire");
             Enter(2, "Name=Prone", "Formula=1", "Location=/Effects/Prone");
