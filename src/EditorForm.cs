@@ -897,9 +897,10 @@ namespace D20Editor
             foreach (string action in lstActions.Items)
             {
                 string[] parts = action.Split(new string[] { ": " }, StringSplitOptions.None);
-                // The opposed name passes if it is a value row, a custom skill, a base skill label
-                // or a built-in name. Example: "Perception" passes through the base skill labels.
-                if (!lstValues.Items.Cast<string>().Any(val => val.StartsWith(parts[2] + ": "))
+                // The opposed name passes if it is blank, a value row, a custom skill, a base skill
+                // label or a built-in name. Example: "Perception" passes through the base skill
+                // labels.
+                if (parts[2].Trim() != "" && !lstValues.Items.Cast<string>().Any(val => val.StartsWith(parts[2] + ": "))
                     && !lstCustomSkills.Items.Cast<string>().Any(cskill => cskill.StartsWith(parts[2] + ": "))
                     && !skills.Any(bskill => bskill.Text == parts[2])
                     && !exclude.Contains(parts[2]))

@@ -166,6 +166,7 @@ namespace D20Editor.Tests
         {
             sheet.Fill();
             sheet.Enter(5, "Name=EX Roll", "Formula=1D20[ROLL]+[DEX]");
+            sheet.Enter(0, "Name=Magic Missile", "Formula=3", "Damages=Fire");
             sheet.Folder = Sheet.NewFolder();
             Assert.Equal("Export Character To File 'org.zenratec.plugins.d20.character.Tester.json'", sheet.Run("btnExport_Click").Single());
             JObject file = JObject.Parse(File.ReadAllText(Path.Combine(sheet.Folder, "org.zenratec.plugins.d20.character.Tester.json")));
@@ -181,6 +182,7 @@ namespace D20Editor.Tests
             Assert.Equal("1D20[ROLL]+[STR]+[PH]+[GUIDE]+[SB]", (string)Spec(file, "Grapple")["formula"]);
             Assert.Equal("1D20[ROLL]+[STR]+[PB]+[Sword Bonus]+[BLESS]+[AB]-[WM_ATK]", (string)Spec(file, "Sword")["formula"]);
             Assert.Equal("8+[PB]+[INT]+[DCB]", (string)Spec(file, "Fire Bolt")["formula"]);
+            Assert.Equal("3+[DCB]", (string)Spec(file, "Magic Missile")["formula"]);
             Assert.Equal("1D8+[STR]+[DB]+[WM]", (string)Spec(file, "Slash")["formula"]);
             Assert.Equal("1D8+[WIS]+[HB]", (string)Spec(file, "Cure")["formula"]);
             Assert.Equal("1D20[ROLL]+[WIS]+[PB]+[GUIDE]+[SB]", (string)Spec(file, "Tracking")["formula"]);
