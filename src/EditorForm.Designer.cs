@@ -1324,7 +1324,7 @@ namespace D20Editor
             this.Controls.Add(this.txtName);
             this.Name = "EditorForm";
             this.Text = "D20 Editor";
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.EditorForm_Load);
             this.fraCharacterSheet.ResumeLayout(false);
             this.fraCharacterSheet.PerformLayout();
             this.frmFeatures2.ResumeLayout(false);

@@ -28,8 +28,8 @@ namespace D20Editor
     {
 
         /// <summary>
-        /// One label per built-in skill, created in Form1_Load. The ex and pb arrays use the same
-        /// index for the same skill, so skills[i], pb[i] and ex[i] always describe one row.
+        /// One label per built-in skill, created in EditorForm_Load. The ex and pb arrays use the
+        /// same index for the same skill, so skills[i], pb[i] and ex[i] always describe one row.
         /// </summary>
         private Label[] skills;
         /// <summary>
@@ -48,9 +48,9 @@ namespace D20Editor
         /// </summary>
         private string source = "";
         /// <summary>
-        /// Names that import never turns into list rows. Form1_Load adds the 18 base skill names to
-        /// it, so imported base skills and the Fall entries are recreated from checkboxes and not
-        /// duplicated as custom skills or damages.
+        /// Names that import never turns into list rows. EditorForm_Load adds the 18 base skill
+        /// names to it, so imported base skills and the Fall entries are recreated from checkboxes
+        /// and not duplicated as custom skills or damages.
         /// </summary>
         private List<string> exclusionList = new List<string>() { "NPC", "LV", "EX", "PB", "PH", "Reaction", "ROLL", "AB", "ACB", "DB", "DCB", "HB", "SB", "SVB", "STR", "DEX", "CON", "INT", "WIS", "CHA", "STR Save", "DEX Save", "CON Save", "INT Save", "WIS Save", "CHA Save", "STR Save Roll", "DEX Save Roll", "CON Save Roll", "INT Save Roll", "WIS Save Roll", "CHA Save Roll", "EVASION_ZERO", "EVASION_HALF", "TOGGLE_SS", "SS", "TOGGLE_BLESS", "BLESS", "TOGGLE_GUIDE", "GUIDE", "TOGGLE_WM", "WM", "WM_ATK", "Grapple", "Fall 10'", "Fall 20'", "Fall 30'", "Fall 40'", "Fall 50'", "Fall 60'", "Fall 70'", "Fall 80'", "Fall 90'", "Fall 100'" };
         /// <summary>
@@ -102,7 +102,7 @@ namespace D20Editor
         /// Runs once when the form loads. It builds the 18 skill rows inside fraSkills and leaves
         /// the edit panel disabled until a type is picked.
         /// </summary>
-        private void Form1_Load(object sender, EventArgs e)
+        private void EditorForm_Load(object sender, EventArgs e)
         {
             // Alphabetical order fixes the indexes. Grapple export relies on index 3 being
             // Athletics.
@@ -1320,11 +1320,11 @@ namespace D20Editor
                     }
                     #region Skills
                     // One skill spec per base skill row, in the alphabetical order built in
-                    // Form1_Load.
+                    // EditorForm_Load.
                     for (int i = 0; i < skills.Length; i++)
                     {
                         // GetAbilityCode throws on a label it does not know; every label created
-                        // in Form1_Load is in SkillToAbility.
+                        // in EditorForm_Load is in SkillToAbility.
                         formula = "1D20[ROLL]+[" + GetAbilityCode(skills[i].Text) + "]";
 
                         // The else-if chain adds only one of EX, PB or PH. Example: Stealth with
