@@ -923,7 +923,7 @@ namespace D20Editor
                 string[] effs = parts[4].Replace("[", "").Replace("]", "").Replace("'", "").Split(',');
                 foreach (string check in effs)
                 {
-                    if (!lstEffects.Items.Cast<string>().Any(dmg => dmg.StartsWith(check + ": ")) && check.Trim() != "")
+                    if (!lstEffects.Items.Cast<string>().Any(eff => eff.StartsWith(check + ": ")) && check.Trim() != "")
                     {
                         faults += 1;
                         MessageBox.Show("Action '" + parts[0] + "' contains Effect entry '" + check + "'.\r\n\r\nProblem: Entry '" + check + "' does not exist.\r\n\r\nTip: Check the spelling, casing, look for extra spaces.");
@@ -972,9 +972,9 @@ namespace D20Editor
 
             // Custom skill rows are checked on formula references and, when filled in, on the
             // opposed name.
-            foreach (string acSkill in lstCustomSkills.Items)
+            foreach (string customSkill in lstCustomSkills.Items)
             {
-                string[] parts = acSkill.Split(new string[] { ": " }, StringSplitOptions.None);
+                string[] parts = customSkill.Split(new string[] { ": " }, StringSplitOptions.None);
                 foreach (Match match in Regex.Matches(parts[1], @"\[([^\]]+)\]"))
                 {
                     string entry = match.Groups[1].Value;
@@ -2041,10 +2041,10 @@ namespace D20Editor
                         string location = s.menu ?? "";
                         string editInfo = s.Extra("edit") ?? "";
                         // The toggle extra works like half: presence means True.
-                        string ssToggle = s.Extra("toggle") ?? bool.FalseString;
+                        string toggle = s.Extra("toggle") ?? bool.FalseString;
                         if (s.Extra("toggle") != null)
                         {
-                            ssToggle = bool.TrueString;
+                            toggle = bool.TrueString;
                         }
                         string animOnce = s.Extra("animOnce") ?? "";
                         string anim = s.Extra("anim") ?? "";
@@ -2064,25 +2064,25 @@ namespace D20Editor
                             case "spell":
                                 // Both "attack" and "spell" become action rows; field 10 records
                                 // which it was.
-                                lstActions.Items.Add(s.name + ": " + s.formula + ": " + oppose + ": " + damage + ": " + effect + ": " + target + ": " + halfDamage + ": " + critOn + ": " + animOnce + ": " + anim + ": " + spellToggle + ": " + privateRoll + ": " + semiPrivateRoll + ": " + location + ": " + editInfo + ": " + ssToggle);
+                                lstActions.Items.Add(s.name + ": " + s.formula + ": " + oppose + ": " + damage + ": " + effect + ": " + target + ": " + halfDamage + ": " + critOn + ": " + animOnce + ": " + anim + ": " + spellToggle + ": " + privateRoll + ": " + semiPrivateRoll + ": " + location + ": " + editInfo + ": " + toggle);
                                 break;
                             case "damage":
                                 // The damage type comes straight from the damageType extra.
-                                lstDamages.Items.Add(s.name + ": " + s.formula + ": " + s.Extra("damageType") + ": " + critFormula + ": " + location + ": " + editInfo + ": " + ssToggle);
+                                lstDamages.Items.Add(s.name + ": " + s.formula + ": " + s.Extra("damageType") + ": " + critFormula + ": " + location + ": " + editInfo + ": " + toggle);
                                 break;
                             case "effect":
-                                lstEffects.Items.Add(s.name + ": " + s.formula + ": " + location + ": " + editInfo + ": " + ssToggle);
+                                lstEffects.Items.Add(s.name + ": " + s.formula + ": " + location + ": " + editInfo + ": " + toggle);
                                 break;
                             case "heal":
-                                lstHealing.Items.Add(s.name + ": " + s.formula + ": " + location + ": " + editInfo + ": " + ssToggle);
+                                lstHealing.Items.Add(s.name + ": " + s.formula + ": " + location + ": " + editInfo + ": " + toggle);
                                 break;
                             case "skill":
-                                lstCustomSkills.Items.Add(s.name + ": " + s.formula + ": " + oppose + ": " + privateRoll + ": " + semiPrivateRoll + ": " + location + ": " + editInfo + ": " + ssToggle);
+                                lstCustomSkills.Items.Add(s.name + ": " + s.formula + ": " + oppose + ": " + privateRoll + ": " + semiPrivateRoll + ": " + location + ": " + editInfo + ": " + toggle);
                                 break;
                             case "value":
                                 // Custom value rows use the same 5-field layout as effects and
                                 // heals.
-                                lstValues.Items.Add(s.name + ": " + s.formula + ": " + location + ": " + editInfo + ": " + ssToggle);
+                                lstValues.Items.Add(s.name + ": " + s.formula + ": " + location + ": " + editInfo + ": " + toggle);
                                 break;
                         }
                     }
