@@ -33,7 +33,7 @@ namespace D20Editor
             this.lblLevel = new System.Windows.Forms.Label();
             this.txtLevel = new System.Windows.Forms.TextBox();
             this.fraCharacterSheet = new System.Windows.Forms.GroupBox();
-            this.frmFeatures2 = new System.Windows.Forms.GroupBox();
+            this.fraMoreFeatures = new System.Windows.Forms.GroupBox();
             this.chkWM = new System.Windows.Forms.CheckBox();
             this.chkHalfProf = new System.Windows.Forms.CheckBox();
             this.chkEvasion = new System.Windows.Forms.CheckBox();
@@ -107,7 +107,7 @@ namespace D20Editor
             this.lblEditCritFormula = new System.Windows.Forms.Label();
             this.txtEditCritOn = new System.Windows.Forms.TextBox();
             this.lblEditCritOn = new System.Windows.Forms.Label();
-            this.lblHlafDamage = new System.Windows.Forms.Label();
+            this.lblHalfDamage = new System.Windows.Forms.Label();
             this.chkEditHalfDamage = new System.Windows.Forms.CheckBox();
             this.txtEditTargets = new System.Windows.Forms.TextBox();
             this.lblTargets = new System.Windows.Forms.Label();
@@ -139,7 +139,7 @@ namespace D20Editor
             this.fraLinkedContent = new System.Windows.Forms.GroupBox();
             this.txtLinkedContent = new System.Windows.Forms.TextBox();
             this.fraCharacterSheet.SuspendLayout();
-            this.frmFeatures2.SuspendLayout();
+            this.fraMoreFeatures.SuspendLayout();
             this.fraScores.SuspendLayout();
             this.fraFeatures.SuspendLayout();
             this.framEdit.SuspendLayout();
@@ -182,7 +182,7 @@ namespace D20Editor
             // 
             // fraCharacterSheet
             // 
-            this.fraCharacterSheet.Controls.Add(this.frmFeatures2);
+            this.fraCharacterSheet.Controls.Add(this.fraMoreFeatures);
             this.fraCharacterSheet.Controls.Add(this.fraScores);
             this.fraCharacterSheet.Controls.Add(this.chkGrapple);
             this.fraCharacterSheet.Controls.Add(this.lblHealing);
@@ -220,19 +220,19 @@ namespace D20Editor
             this.fraCharacterSheet.TabStop = false;
             this.fraCharacterSheet.Text = "Character Content:";
             // 
-            // frmFeatures2
+            // fraMoreFeatures
             // 
-            this.frmFeatures2.Controls.Add(this.chkWM);
-            this.frmFeatures2.Controls.Add(this.chkHalfProf);
-            this.frmFeatures2.Controls.Add(this.chkEvasion);
-            this.frmFeatures2.Controls.Add(this.chkMagicResistance);
-            this.frmFeatures2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.frmFeatures2.Location = new System.Drawing.Point(165, 422);
-            this.frmFeatures2.Name = "frmFeatures2";
-            this.frmFeatures2.Size = new System.Drawing.Size(161, 152);
-            this.frmFeatures2.TabIndex = 102;
-            this.frmFeatures2.TabStop = false;
-            this.frmFeatures2.Text = "MORE FEATURES:";
+            this.fraMoreFeatures.Controls.Add(this.chkWM);
+            this.fraMoreFeatures.Controls.Add(this.chkHalfProf);
+            this.fraMoreFeatures.Controls.Add(this.chkEvasion);
+            this.fraMoreFeatures.Controls.Add(this.chkMagicResistance);
+            this.fraMoreFeatures.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.fraMoreFeatures.Location = new System.Drawing.Point(165, 422);
+            this.fraMoreFeatures.Name = "fraMoreFeatures";
+            this.fraMoreFeatures.Size = new System.Drawing.Size(161, 152);
+            this.fraMoreFeatures.TabIndex = 102;
+            this.fraMoreFeatures.TabStop = false;
+            this.fraMoreFeatures.Text = "MORE FEATURES:";
             // 
             // chkWM
             // 
@@ -903,7 +903,7 @@ namespace D20Editor
             this.framEdit.Controls.Add(this.lblEditCritFormula);
             this.framEdit.Controls.Add(this.txtEditCritOn);
             this.framEdit.Controls.Add(this.lblEditCritOn);
-            this.framEdit.Controls.Add(this.lblHlafDamage);
+            this.framEdit.Controls.Add(this.lblHalfDamage);
             this.framEdit.Controls.Add(this.chkEditHalfDamage);
             this.framEdit.Controls.Add(this.txtEditTargets);
             this.framEdit.Controls.Add(this.lblTargets);
@@ -1028,14 +1028,14 @@ namespace D20Editor
             this.lblEditCritOn.TabIndex = 31;
             this.lblEditCritOn.Text = "Crit On:";
             // 
-            // lblHlafDamage
+            // lblHalfDamage
             // 
-            this.lblHlafDamage.AutoSize = true;
-            this.lblHlafDamage.Location = new System.Drawing.Point(515, 130);
-            this.lblHlafDamage.Name = "lblHlafDamage";
-            this.lblHlafDamage.Size = new System.Drawing.Size(72, 13);
-            this.lblHlafDamage.TabIndex = 30;
-            this.lblHlafDamage.Text = "Half Damage:";
+            this.lblHalfDamage.AutoSize = true;
+            this.lblHalfDamage.Location = new System.Drawing.Point(515, 130);
+            this.lblHalfDamage.Name = "lblHalfDamage";
+            this.lblHalfDamage.Size = new System.Drawing.Size(72, 13);
+            this.lblHalfDamage.TabIndex = 30;
+            this.lblHalfDamage.Text = "Half Damage:";
             // 
             // chkEditHalfDamage
             // 
@@ -1327,8 +1327,8 @@ namespace D20Editor
             this.Load += new System.EventHandler(this.EditorForm_Load);
             this.fraCharacterSheet.ResumeLayout(false);
             this.fraCharacterSheet.PerformLayout();
-            this.frmFeatures2.ResumeLayout(false);
-            this.frmFeatures2.PerformLayout();
+            this.fraMoreFeatures.ResumeLayout(false);
+            this.fraMoreFeatures.PerformLayout();
             this.fraScores.ResumeLayout(false);
             this.fraScores.PerformLayout();
             this.fraFeatures.ResumeLayout(false);
@@ -1432,8 +1432,8 @@ namespace D20Editor
         private System.Windows.Forms.GroupBox fraSkills;
         private System.Windows.Forms.GroupBox fraScores;
         private System.Windows.Forms.GroupBox fraFeatures;
-        private System.Windows.Forms.GroupBox frmFeatures2;
-        private System.Windows.Forms.Label lblHlafDamage;
+        private System.Windows.Forms.GroupBox fraMoreFeatures;
+        private System.Windows.Forms.Label lblHalfDamage;
         private System.Windows.Forms.CheckBox chkEditHalfDamage;
         private System.Windows.Forms.TextBox txtEditTargets;
         private System.Windows.Forms.Label lblTargets;
