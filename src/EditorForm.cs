@@ -1731,7 +1731,7 @@ namespace D20Editor
 
                 // The linked content text is filled from the file, or cleared when the file has
                 // none.
-                txtLinkedContent.Text = character.chainSource != null ? character.chainSource.ToString() : "";
+                txtLinkedContent.Text = character.chainSource ?? "";
 
                 //saves
                 spec = character.specs.Where(s => s.name.ToUpper() == "STR SAVE").FirstOrDefault();
@@ -2152,8 +2152,7 @@ namespace D20Editor
                 // Only OK returns the folder; export writes its file straight into it.
                 if (folderDialog.ShowDialog() == DialogResult.OK)
                 {
-                    string selectedPath = folderDialog.SelectedPath;
-                    return selectedPath;
+                    return folderDialog.SelectedPath;
                 }
             }
             // Null makes export skip writing once the reference checks are done.
